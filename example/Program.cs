@@ -56,16 +56,22 @@ namespace MetaVideoEditorEvolved.Example
         private static void Print(MediaItemBaseEntity item, int depth)
         {
             Console.WriteLine("{0}{1} [{2}]", new string(' ', depth * 2), item.Name, item.IsCheckedForUpdate ? "x" : " ");
-            var children = item is FolderMediaItem ? (System.Collections.IEnumerable)((FolderMediaItem)item).ContentItems
-                : item is SerieMediaItem ? ((SerieMediaItem)item).Seasons
-                : item is SeasonMediaItem ? ((SeasonMediaItem)item).Episodes
-                : null;
-            if (children != null)
+            System.Collections.IEnumerable children = new MediaItemBaseEntity[0];
+            if (item is FolderMediaItem)
             {
-                foreach (MediaItemBaseEntity child in children)
-                {
-                    Print(child, depth + 1);
-                }
+                children = ((FolderMediaItem)item).ContentItems;
+            }
+            else if (item is SerieMediaItem)
+            {
+                children = ((SerieMediaItem)item).Seasons;
+            }
+            else if (item is SeasonMediaItem)
+            {
+                children = ((SeasonMediaItem)item).Episodes;
+            }
+            foreach (MediaItemBaseEntity child in children)
+            {
+                Print(child, depth + 1);
             }
         }
     }
