@@ -114,7 +114,7 @@ namespace MetaVideoEditorEvolved.UI
                         throw new System.Exception("Invalid value for Entity");
                 }
 
-                if (baseVideoFile != default(VideoMediaElement))
+                if (baseVideoFile != null)
                 {
                     baseVideoFile.IsInError = item.IsInError;
                     // Name and Title are both set from the same engine title, so tree labels and
