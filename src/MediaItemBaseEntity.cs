@@ -14,23 +14,23 @@ namespace MetaVideoEditorEvolved.UI.Entity
             set
             {
                 this.isCheckedForUpdate = value;
-                if (this is FolderMediaItem)
+                if (this is FolderMediaItem folder)
                 {
-                    foreach (var mediaItem in ((FolderMediaItem)this).ContentItems)
+                    foreach (var mediaItem in folder.ContentItems)
                     {
                         mediaItem.IsCheckedForUpdate = value;
                     }
                 }
-                else if (this is SerieMediaItem)
+                else if (this is SerieMediaItem serie)
                 {
-                    foreach (var season in ((SerieMediaItem)this).Seasons)
+                    foreach (var season in serie.Seasons)
                     {
                         season.IsCheckedForUpdate = value;
                     }
                 }
-                else if (this is SeasonMediaItem)
+                else if (this is SeasonMediaItem season)
                 {
-                    foreach (var episode in ((SeasonMediaItem)this).Episodes)
+                    foreach (var episode in season.Episodes)
                     {
                         episode.IsCheckedForUpdate = value;
                     }
